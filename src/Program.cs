@@ -44,7 +44,7 @@ namespace SetITHitWebDAVServerLicense
         {
             if (args.Name.StartsWith("ITHit.WebDAV.Server.Wizard", StringComparison.InvariantCultureIgnoreCase))
             {
-                return Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetCallingAssembly().EscapedCodeBase).LocalPath), "ITHit.WebDAV.Server.Wizard.dll"));
+                return Assembly.LoadFrom(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Program).Assembly.EscapedCodeBase).LocalPath), "ITHit.WebDAV.Server.Wizard.dll"));
             }
             return null;
         }
