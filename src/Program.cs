@@ -18,7 +18,7 @@ namespace SetITHitWebDAVServerLicense
                 case "license":
                     try
                     {
-                        AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(currentDomain_AssemblyResolve);
+                        AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(CurrentDomain_AssemblyResolve);
 
                         // Must be for Windows Forms Classic.
                         Application.EnableVisualStyles();
@@ -40,7 +40,7 @@ namespace SetITHitWebDAVServerLicense
         }
 
 
-        static Assembly currentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
+        static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
             if (args.Name.StartsWith("ITHit.WebDAV.Server.Wizard", StringComparison.InvariantCultureIgnoreCase))
             {
